@@ -1,0 +1,7 @@
+namespace ZENTANIX
+{
+    internal sealed class UrgAlarmConstants
+    {
+        internal const int UrgAlarmSysMaximum = 8;
+    }
+}
