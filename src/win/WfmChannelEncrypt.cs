@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.GridCtrl;
 using ZENTANIX.Dal;
-using System.Windows.Forms.Components.ComboxUtil;
+using static System.Windows.Forms.Components.ComboxUtil;
 using System.Text;
 using System.Core.Commons;
 
@@ -172,7 +172,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDmrMsg));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmChannelEncrypt));
         }
 
         public static int GetLength(String str)

@@ -4,7 +4,7 @@ using JCommon;
 using System.Resources;
 using System.Drawing;
 using System.Windows.GridCtrl;
-using System.Windows.Forms.Components.ComboxUtil;
+using static System.Windows.Forms.Components.ComboxUtil;
 using System.Core.Commons;
 
 using ZENTANIX.Dal;
@@ -56,7 +56,7 @@ namespace ZENTANIX
                 int index = -1;
                 int.TryParse(Glob.Comb.GetSelectedValue(cmbGPSSelect), out index);
 
-                gps = this.MainFrm.CurrRadio.GpsSystem[index];
+                gps = MainFrm.CurrRadio.GpsSystem[index];
                 gpsIndex = index;
                 Glob.Comb.SetSelectedItem(this.cmbAckZone, ComboFieldType.Value, gps.AckZone.ToString());
                 this.cmbAckZone_SelectedIndexChanged(this.cmbAckZone, EventArgs.Empty);
@@ -102,7 +102,7 @@ namespace ZENTANIX
 
                 if (enValue != -1)
                 {
-                    Glob.ConstructDigitChannels(cmbAckChannel, enValue - 1, this.MainFrm.UICulture);
+                    Glob.ConstructDigitChannels(cmbAckChannel, enValue - 1, MainFrm.UICulture);
                 }
             }
 
@@ -124,9 +124,9 @@ namespace ZENTANIX
                 gps.ReportTime = data;
                 try
                 {
-                    SRadio cr = this.MainFrm.CurrRadio;
+                    SRadio cr = MainFrm.CurrRadio;
                     cr.GpsSystem[gpsIndex] = gps;
-                    this.MainFrm.CurrRadio = cr;
+                    MainFrm.CurrRadio = cr;
                 }
                 catch (Exception ex)
                 {

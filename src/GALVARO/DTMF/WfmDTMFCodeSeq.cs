@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.GridCtrl;
+using GridCtrl = System.Windows.GridCtrl;
 using System.Windows.Forms.Components;
 using ZENTANIX.Dal;
 using JCommon;
@@ -163,7 +164,7 @@ namespace ZENTANIX
 
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            this.ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDTMFCodeSeq));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDTMFCodeSeq));
             InitializeGrid();
             WfmDTMFCodeSeq_ViewElementChanged(this, new ViewElementChangedEventArgs(MainFrm.CurrRadio));
         }

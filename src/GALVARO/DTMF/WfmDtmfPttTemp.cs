@@ -45,7 +45,7 @@ namespace ZENTANIX
         
         void m_LangMnt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
-            this.ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDtmfPttTemp));
+            ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmDtmfPttTemp));
             Glob.UpdateCombobox(new ComboBox[] { cmbDuoSysIndex, cmbPttID, cmbPttMode },
                                      new string[] { "DTMFToneIndex", "PttIDType", "PttIDMode" });
             InitDtmfSeqs();

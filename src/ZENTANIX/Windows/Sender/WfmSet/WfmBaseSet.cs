@@ -34,6 +34,7 @@ namespace ZENTANIX
             Glob.ConstructTOTTime(cmbTOTTime);
             Glob.Comb.ConstructCombox(comboBox_TailCancel, "TailCancel", false);
             ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(WfmBaseSet_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             this.Shown += new EventHandler(WfmBaseSet_Shown);
             StartPosition = FormStartPosition.CenterParent;
             CtrlHandlers.SetNumericStable(nupdBattSaveStartTime, nupdMaindownAlert, nupdMaindownDelay, nupdWorkloneAlertTime, nupdWorkloneTime);

@@ -58,7 +58,7 @@ namespace ZENTANIX
                     }
                     for (int ch_i = 0; ch_i < m_radio.ZoneList.Zones[z_i].Channels.Length; ch_i++)
                     {
-                        if (m_radio.ZoneList.Zones[z_i].Channels[ch_i].GetChannelType() == ChannelType.digita)
+                        if (m_radio.ZoneList.Zones[z_i].Channels[ch_i].GetChannelType() == ChannelType.Digital)
                         {
                             SDigitalChannel sdc = (SDigitalChannel)BytesConverter.BytesToStuct(
                                 m_radio.ZoneList.Zones[z_i].Channels[ch_i].ChanDatas, typeof(SDigitalChannel));

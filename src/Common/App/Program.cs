@@ -1,0 +1,16 @@
+namespace ZENTANIX
+{
+    using System;
+    using System.Windows.Forms;
+
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainFrm());
+        }
+    }
+}
