@@ -219,11 +219,16 @@ namespace ZENTANIX
             return new List<DictionaryEntry> { new DictionaryEntry("0", (culture ?? MainFrm.UICulture) == "en-US" ? "None" : "无") };
         }
 
+        /// <summary>Binds the list, keeping the selected value; a list equal to the one bound is left as it is.</summary>
         private static void Bind(ComboBox cmb, List<DictionaryEntry> list)
         {
+            List<DictionaryEntry> bound = cmb.DataSource as List<DictionaryEntry>;
+            if (bound != null && bound.Count == list.Count && bound.Zip(list, (a, b) => Equals(a.Key, b.Key) && Equals(a.Value, b.Value)).All(same => same)) return;
+            string selected = Comb.GetSelectedValue(cmb);
             cmb.DataSource = list;
             cmb.DisplayMember = "value";
             cmb.ValueMember = "key";
+            if (selected != "") Comb.SetSelectedItem(cmb, ComboxUtil.ComboFieldType.Value, selected);
         }
 
         #endregion

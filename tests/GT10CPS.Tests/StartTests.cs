@@ -1,0 +1,35 @@
+namespace GT10CPS.Tests
+{
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+    using ZENTANIX;
+
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowOpensEveryScreenOfTheTree()
+        {
+            Ui.Run(main =>
+            {
+                Assert.Equal(0, MainFrm.CurrRadio.Device.FreqRange);
+                Assert.Equal(new[] { "BasInfo", "BaseSet", "ToneSet", "BtnSet", "DMRSet", "ChEncrypt", "GPS", "DTMFCodes", "PttTemps", "GroupLists", "ScanLists", "AlarmSys", "Zones" },
+                    main.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Select(n => n.Name));
+                Ui.Open<WfmBasInfo>(main, "BasInfo");
+                Ui.Open<WfmBaseSet>(main, "BaseSet");
+                Ui.Open<WfmToneSet>(main, "ToneSet");
+                Ui.Open<WfmBtnSet>(main, "BtnSet");
+                Ui.Open<WfmDMRSet>(main, "DMRSet");
+                Ui.Open<WfmChannelEncrypt>(main, "ChEncrypt");
+                Ui.Open<WfmGPSSystem>(main, "GPS");
+                Ui.Open<WfmDTMFCodeSeq>(main, "DTMFCodes");
+                Ui.Open<WfmDtmfPttTemp>(main, "PttTemps", "PttTemp_1");
+                Ui.Open<WfmGroupList>(main, "GroupLists", "Group_1");
+                Ui.Open<WfmScanList>(main, "ScanLists", "Scan_1");
+                Ui.Open<WfmUgrAlarm>(main, "AlarmSys", "Alarm_1");
+                WfmDigit digit = Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1");
+                Assert.Equal("CH1", Ui.Ctl<TextBox>(digit, "txtChanName").Text);
+            });
+        }
+    }
+}
