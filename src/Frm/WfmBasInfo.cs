@@ -80,6 +80,7 @@ namespace ZENTANIX
             // 设置默认选择值
             if (cmbFreqRange.SelectedIndex == -1)
                 cmbFreqRange.SelectedIndex = 0;
+            cmbFreqRange.SelectedIndexChanged -= cmbFreqRange_SelectedIndexChanged;
             cmbFreqRange.SelectedIndexChanged += cmbFreqRange_SelectedIndexChanged;
 
             m_isAssign = false;
@@ -180,6 +181,7 @@ namespace ZENTANIX
             {
                 radio.BasicSet.InternalMicGain1 = 5;
                 radio.BasicSet.InternalMicGain2 = 5;
+                MainFrm.CurrRadio = radio;
                 ViewMng.GetInstance().DoChange(radio);
             }
             else

@@ -129,7 +129,7 @@ namespace ZENTANIX
                 this.panel1.Enabled = true;
             }
 
-            Init_Encrypt_Value();
+            if (!m_isAssign && !ViewMng.GetInstance().IsOnChanging) Init_Encrypt_Value();
 
             StoreSel();
 

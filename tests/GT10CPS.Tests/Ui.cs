@@ -99,6 +99,19 @@ namespace GT10CPS.Tests
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
+        /// <summary>Puts the value in the grid's cell as the user's edit does.</summary>
+        public static void SetCell(DataGridView grid, int row, int col, object value)
+        {
+            grid.Rows[row].Cells[col].Value = value;
+            Raise(grid, "OnCellValueChanged", new DataGridViewCellEventArgs(col, row));
+        }
+
+        /// <summary>Chooses the combo cell's item of that index as the user does.</summary>
+        public static void SetComboCell(DataGridView grid, int row, int col, int item)
+        {
+            SetCell(grid, row, col, ((DataGridViewComboBoxCell)grid.Rows[row].Cells[col]).Items[item]);
+        }
+
         public static void Click(Control c)
         {
             Raise(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
@@ -117,7 +130,7 @@ namespace GT10CPS.Tests
                 if (dialog == null) return;
                 handled.Add(dialog);
                 seen.Add(DialogText(dialog));
-                answer(dialog);
+                dialog.BeginInvoke(new Action(() => answer(dialog)));
             };
             timer.Start();
             try

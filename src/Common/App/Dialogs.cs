@@ -62,6 +62,7 @@ namespace ZENTANIX
 
         protected override bool Accept()
         {
+            DTMFCode = DTMFCode.ToUpperInvariant();
             if (Regex.IsMatch(DTMFCode, @"^[0-9A-D*#]{1,20}$")) return true;
             Glob.Print(Glob.GetString("DT_Invalid"), true);
             return false;

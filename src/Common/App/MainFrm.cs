@@ -50,6 +50,7 @@ namespace ZENTANIX
             Glob.SetFreqType(radio.Device.FreqRange.ToString());
 
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1100, 800);
             WindowState = FormWindowState.Maximized;
             Glob.HelpPane = new TextBox { Dock = DockStyle.Bottom, Height = 80, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
             foreach (string culture in new[] { "zh-CN", "en-US" })

@@ -2,6 +2,7 @@ namespace System.Windows.GridCtrl
 {
     using System.Collections;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Windows.Forms;
     using System.Windows.Forms.Components;
 
@@ -104,10 +105,18 @@ namespace System.Windows.GridCtrl
         public void AddRow(params Param[] cells)
         {
             if (MaxRowsCount > 0 && grid.Rows.Count >= MaxRowsCount) return;
-            int row = grid.Rows.Add();
+            DataGridViewRow row = new DataGridViewRow();
+            for (int col = 0; col < grid.Columns.Count; col++)
+            {
+                bool combo = col < cells.Length && cells[col].EditType == CtrlStyle.COMBO;
+                row.Cells.Add(combo ? (DataGridViewCell)new DataGridViewComboBoxCell { FlatStyle = FlatStyle.Flat } : new DataGridViewTextBoxCell());
+            }
+            filling = true;
+            int index = grid.Rows.Add(row);
+            filling = false;
             for (int col = 0; col < cells.Length && col < grid.Columns.Count; col++)
             {
-                SetCellValue(row, col, cells[col]);
+                SetCellValue(index, col, cells[col]);
             }
         }
 
@@ -126,30 +135,41 @@ namespace System.Windows.GridCtrl
         {
             DataGridViewCell cell = grid.Rows[row].Cells[col];
             Param p = (Param)cell.Tag ?? new Param();
-            p.ParamValue = Convert.ToString(cell.Value);
+            if (!(cell is DataGridViewComboBoxCell))
+            {
+                p.ParamValue = Convert.ToString(cell.Value);
+            }
+            else
+            {
+                ComboxItem item = ComboItems(p.ComboxName).FirstOrDefault(i => i.Text == Convert.ToString(cell.Value));
+                if (item != null) p.ParamValue = item.Value;
+            }
             return p;
         }
 
-        /// <summary>Makes the cell what the Param says: its kind, its list, its value.</summary>
+        /// <summary>Makes the cell what the Param says: its list, its value, whether it is edited.</summary>
         public void SetCellValue(int row, int col, Param p)
         {
             filling = true;
             try
             {
-                DataGridViewCell cell;
-                if (p.EditType == CtrlStyle.COMBO)
+                DataGridViewCell cell = grid.Rows[row].Cells[col];
+                cell.Tag = p;
+                DataGridViewComboBoxCell combo = cell as DataGridViewComboBoxCell;
+                if (combo != null)
                 {
-                    DataGridViewComboBoxCell combo = new DataGridViewComboBoxCell { DisplayMember = "Text", ValueMember = "Value", FlatStyle = FlatStyle.Flat };
-                    combo.DataSource = ComboItems(p.ComboxName);
-                    cell = combo;
+                    // a combo cell shows the items' texts; GetCellData gives back the value of the text chosen
+                    List<ComboxItem> items = ComboItems(p.ComboxName);
+                    ComboxItem selected = items.FirstOrDefault(i => i.Value == p.ParamValue);
+                    combo.Items.Clear();
+                    combo.Items.AddRange(items.Select(i => (object)i.Text).ToArray());
+                    cell.Value = selected == null ? null : selected.Text;
                 }
                 else
                 {
-                    cell = new DataGridViewTextBoxCell { MaxInputLength = p.MaxLength > 0 ? p.MaxLength : 32767 };
+                    ((DataGridViewTextBoxCell)cell).MaxInputLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+                    cell.Value = p.ParamValue;
                 }
-                grid.Rows[row].Cells[col] = cell;
-                cell.Tag = p;
-                cell.Value = p.ParamValue;
                 cell.ReadOnly = p.ReadOnly || p.EditType == CtrlStyle.TEXTBOX_CANNOT_INPUT;
             }
             finally
