@@ -1,0 +1,63 @@
+namespace GT10CPS.Tests
+{
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+    using ZENTANIX;
+
+    public class LanguageHelpTests
+    {
+        private static void SetLanguage(MainFrm main, string culture)
+        {
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == culture).PerformClick();
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void LanguageMenuRelabelsTheOpenScreensAndTheirLists()
+        {
+            Ui.Run(main =>
+            {
+                WfmBaseSet set = Ui.Open<WfmBaseSet>(main, "BaseSet");
+                WfmDigit digit = Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1");
+                ComboBox power = Ui.Ctl<ComboBox>(digit, "cmbPwr");
+                string powerValue = Glob.Comb.GetSelectedValue(power);
+                foreach (string culture in new[] { "zh-CN", "en-US" })
+                {
+                    SetLanguage(main, culture);
+                    CultureInfo ci = new CultureInfo(culture);
+                    Assert.Equal(new ComponentResourceManager(typeof(WfmBaseSet)).GetString("label1.Text", ci), Ui.Ctl<Label>(set, "label1").Text);
+                    Assert.Equal(new ComponentResourceManager(typeof(WfmDigit)).GetString("label1.Text", ci), Ui.Ctl<Label>(digit, "label1").Text);
+                    Assert.Equal(culture == "en-US" ? "High" : "高", power.Text);
+                    Assert.Equal(powerValue, Glob.Comb.GetSelectedValue(power));
+                    Assert.Equal(Glob.GetString("TN_Zones"), Ui.Node(main, "Zones").Text);
+                }
+                Assert.NotEqual(new ComponentResourceManager(typeof(WfmBaseSet)).GetString("label1.Text", new CultureInfo("zh-CN")), Ui.Ctl<Label>(set, "label1").Text);
+            });
+        }
+
+        [Fact]
+        public void ClickingAFieldShowsItsHelpInTheCurrentLanguage()
+        {
+            Ui.Run(main =>
+            {
+                TextBox help = main.Controls.OfType<TextBox>().Single();
+                WfmBaseSet set = Ui.Open<WfmBaseSet>(main, "BaseSet");
+                Ui.Click(Ui.Ctl<TextBox>(set, "txtRadioID"));
+                string english = help.Text;
+                Assert.Contains("16776415", english);
+                WfmDigit digit = Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1");
+                Ui.Raise(Ui.Ctl<NumericUpDown>(digit, "nupdCCode"), "OnClick", System.EventArgs.Empty);
+                Assert.NotEqual(english, help.Text);
+                Assert.NotEqual("", help.Text);
+                SetLanguage(main, "zh-CN");
+                Ui.Click(Ui.Ctl<TextBox>(set, "txtRadioID"));
+                Assert.NotEqual(english, help.Text);
+                Assert.Contains("16776415", help.Text);
+                Assert.True(help.Text.Any(c => c > 0x4E00));
+            });
+        }
+    }
+}
