@@ -1,5 +1,7 @@
 namespace GT10CPS.Tests
 {
+    using System.ComponentModel;
+    using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
     using Xunit;
@@ -29,6 +31,16 @@ namespace GT10CPS.Tests
                 Ui.Open<WfmUgrAlarm>(main, "AlarmSys", "Alarm_1");
                 WfmDigit digit = Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1");
                 Assert.Equal("CH1", Ui.Ctl<TextBox>(digit, "txtChanName").Text);
+                Assert.Equal(13, main.MdiChildren.Length);
+                foreach (string culture in new[] { "zh-CN", "en-US" })
+                {
+                    ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == culture).PerformClick();
+                    // the GPS screen has no language handler of its own
+                    foreach (Form screen in main.MdiChildren.Where(f => !(f is WfmGPSSystem)))
+                    {
+                        Assert.Equal(new ComponentResourceManager(screen.GetType()).GetString("$this.Text", new CultureInfo(culture)), screen.Text);
+                    }
+                }
             });
         }
     }
