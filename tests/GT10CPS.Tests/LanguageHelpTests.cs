@@ -9,12 +9,6 @@ namespace GT10CPS.Tests
 
     public class LanguageHelpTests
     {
-        private static void SetLanguage(MainFrm main, string culture)
-        {
-            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == culture).PerformClick();
-            Ui.Pump();
-        }
-
         [Fact]
         public void LanguageMenuRelabelsTheOpenScreensAndTheirLists()
         {
@@ -26,7 +20,7 @@ namespace GT10CPS.Tests
                 string powerValue = Glob.Comb.GetSelectedValue(power);
                 foreach (string culture in new[] { "zh-CN", "en-US" })
                 {
-                    SetLanguage(main, culture);
+                    Ui.SetLanguage(main, culture);
                     CultureInfo ci = new CultureInfo(culture);
                     Assert.Equal(new ComponentResourceManager(typeof(WfmBaseSet)).GetString("label1.Text", ci), Ui.Ctl<Label>(set, "label1").Text);
                     Assert.Equal(new ComponentResourceManager(typeof(WfmDigit)).GetString("label1.Text", ci), Ui.Ctl<Label>(digit, "label1").Text);
@@ -52,7 +46,7 @@ namespace GT10CPS.Tests
                 Ui.Raise(Ui.Ctl<NumericUpDown>(digit, "nupdCCode"), "OnClick", System.EventArgs.Empty);
                 Assert.NotEqual(english, help.Text);
                 Assert.NotEqual("", help.Text);
-                SetLanguage(main, "zh-CN");
+                Ui.SetLanguage(main, "zh-CN");
                 Ui.Click(Ui.Ctl<TextBox>(set, "txtRadioID"));
                 Assert.NotEqual(english, help.Text);
                 Assert.Contains("16776415", help.Text);

@@ -34,7 +34,7 @@ namespace GT10CPS.Tests
                 Assert.Equal(13, main.MdiChildren.Length);
                 foreach (string culture in new[] { "zh-CN", "en-US" })
                 {
-                    ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == culture).PerformClick();
+                    Ui.SetLanguage(main, culture);
                     // the GPS screen has no language handler of its own
                     foreach (Form screen in main.MdiChildren.Where(f => !(f is WfmGPSSystem)))
                     {

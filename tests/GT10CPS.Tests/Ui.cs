@@ -88,6 +88,13 @@ namespace GT10CPS.Tests
             return node;
         }
 
+        /// <summary>Chooses the culture in the main window's Language menu.</summary>
+        public static void SetLanguage(MainFrm main, string culture)
+        {
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == culture).PerformClick();
+            Pump();
+        }
+
         public static T Ctl<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
