@@ -6,6 +6,8 @@ namespace GT10CPS.Tests
     using System.Windows.Forms;
     using Xunit;
     using ZENTANIX;
+    using ZENTANIX.Dal;
+    using ZENTANIX.Pol.Internal;
 
     public class LanguageHelpTests
     {
@@ -29,6 +31,13 @@ namespace GT10CPS.Tests
                     Assert.Equal(Glob.GetString("TN_Zones"), Ui.Node(main, "Zones").Text);
                 }
                 Assert.NotEqual(new ComponentResourceManager(typeof(WfmBaseSet)).GetString("label1.Text", new CultureInfo("zh-CN")), Ui.Ctl<Label>(set, "label1").Text);
+
+                // an edit made after the switch reaches the tree's node, and clicking the node again keeps it
+                Ui.Ctl<TextBox>(digit, "txtChanName").Text = "After";
+                Assert.Equal("After", Ui.Node(main, "Zones", "Zone_1", "Channel_1").Text);
+                Assert.Same(digit, Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1"));
+                Assert.Equal("After", Ui.Ctl<TextBox>(digit, "txtChanName").Text);
+                Assert.Equal("After", ((SDigitalChannel)BytesConverter.BytesToStuct(MainFrm.CurrRadio.ZoneList.Zones[0].Channels[0].ChanDatas, typeof(SDigitalChannel))).ChannelAlias);
             });
         }
 

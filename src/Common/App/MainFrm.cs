@@ -101,58 +101,88 @@ namespace ZENTANIX
             mnuTunePwr.Text = Glob.GetString("MF_TunePwr");
         }
 
+        /// <summary>Brings the tree in line with the radio, keeping each node that stays (open screens hold theirs).</summary>
         private void BuildTree(SRadio radio)
         {
             tree.BeginUpdate();
-            tree.Nodes.Clear();
-            foreach (string name in new[] { "BasInfo", "BaseSet", "ToneSet", "BtnSet", "DMRSet", "ChEncrypt", "GPS", "DTMFCodes" })
+            string[] names = { "BasInfo", "BaseSet", "ToneSet", "BtnSet", "DMRSet", "ChEncrypt", "GPS", "DTMFCodes" };
+            for (int i = 0; i < names.Length; i++)
             {
-                tree.Nodes.Add(name, Glob.GetString("TN_" + name));
+                Put(tree.Nodes, i, names[i], Glob.GetString("TN_" + names[i]), null);
             }
-            TreeNode ptts = tree.Nodes.Add("PttTemps", Glob.GetString("TN_PttTemps"));
+            TreeNode ptts = Put(tree.Nodes, names.Length, "PttTemps", Glob.GetString("TN_PttTemps"), null);
             for (int i = 0; i < radio.PttDTMF.Length; i++)
             {
-                ptts.Nodes.Add("PttTemp_" + (i + 1), Glob.GetString("TN_PttTemp") + (i + 1)).Tag = radio.PttDTMF[i];
+                Put(ptts.Nodes, i, "PttTemp_" + (i + 1), Glob.GetString("TN_PttTemp") + (i + 1), radio.PttDTMF[i]);
             }
-            TreeNode groups = tree.Nodes.Add("GroupLists", Glob.GetString("TN_GroupLists"));
+            Prune(ptts.Nodes, radio.PttDTMF.Length);
+            TreeNode groups = Put(tree.Nodes, names.Length + 1, "GroupLists", Glob.GetString("TN_GroupLists"), null);
             for (int i = 0; i < radio.Groups.Length; i++)
             {
-                groups.Nodes.Add("Group_" + (i + 1), DalBytesConverter.GetName(radio.Groups[i].GroupName)).Tag = radio.Groups[i];
+                Put(groups.Nodes, i, "Group_" + (i + 1), DalBytesConverter.GetName(radio.Groups[i].GroupName), radio.Groups[i]);
             }
-            TreeNode scans = tree.Nodes.Add("ScanLists", Glob.GetString("TN_ScanLists"));
+            Prune(groups.Nodes, radio.Groups.Length);
+            TreeNode scans = Put(tree.Nodes, names.Length + 2, "ScanLists", Glob.GetString("TN_ScanLists"), null);
+            int count = 0;
             for (int i = 0; i < radio.ScanList.Length; i++)
             {
                 string name = DalBytesConverter.GetName(radio.ScanList[i].ScanName);
-                if (name != "") scans.Nodes.Add("Scan_" + (i + 1), name).Tag = radio.ScanList[i];
+                if (name != "") Put(scans.Nodes, count++, "Scan_" + (i + 1), name, radio.ScanList[i]);
             }
-            scans.Nodes.Add("NewScan", Glob.GetString("TN_NewScan"));
-            TreeNode alarms = tree.Nodes.Add("AlarmSys", Glob.GetString("TN_AlarmSys"));
+            Put(scans.Nodes, count++, "NewScan", Glob.GetString("TN_NewScan"), null);
+            Prune(scans.Nodes, count);
+            TreeNode alarms = Put(tree.Nodes, names.Length + 3, "AlarmSys", Glob.GetString("TN_AlarmSys"), null);
+            count = 0;
             for (int i = 0; i < radio.AlarmSys.Length && i < UrgAlarmConstants.UrgAlarmSysMaximum; i++)
             {
-                if (!string.IsNullOrEmpty(radio.AlarmSys[i].SysName)) alarms.Nodes.Add("Alarm_" + (i + 1), radio.AlarmSys[i].SysName).Tag = radio.AlarmSys[i];
+                if (!string.IsNullOrEmpty(radio.AlarmSys[i].SysName)) Put(alarms.Nodes, count++, "Alarm_" + (i + 1), radio.AlarmSys[i].SysName, radio.AlarmSys[i]);
             }
-            TreeNode zones = tree.Nodes.Add("Zones", Glob.GetString("TN_Zones"));
+            Prune(alarms.Nodes, count);
+            TreeNode zones = Put(tree.Nodes, names.Length + 4, "Zones", Glob.GetString("TN_Zones"), null);
+            count = 0;
             foreach (SZone zone in radio.ZoneList.Zones)
             {
                 if (zone.ZoneNo == 0) continue;
-                TreeNode zn = zones.Nodes.Add("Zone_" + zone.ZoneNo, zone.ZoneName);
-                zn.Tag = zone;
-                foreach (Channel ch in zone.Channels)
+                TreeNode zn = Put(zones.Nodes, count++, "Zone_" + zone.ZoneNo, zone.ZoneName, zone);
+                for (int i = 0; i < zone.Channels.Length; i++)
                 {
+                    Channel ch = zone.Channels[i];
                     if (ch.GetChannelType() == ChannelType.Digital)
                     {
                         SDigitalChannel dc = (SDigitalChannel)BytesConverter.BytesToStuct(ch.ChanDatas, typeof(SDigitalChannel));
-                        zn.Nodes.Add("Channel_" + dc.ChannelNo, dc.ChannelAlias).Tag = dc;
+                        Put(zn.Nodes, i, "Channel_" + dc.ChannelNo, dc.ChannelAlias, dc);
                     }
                     else
                     {
                         SAnalogChannel ac = (SAnalogChannel)BytesConverter.BytesToStuct(ch.ChanDatas, typeof(SAnalogChannel));
-                        zn.Nodes.Add("Channel_" + ac.ChannelNo, ac.ChannelAlias + Glob.GetString("TN_Analog")).Tag = ac;
+                        Put(zn.Nodes, i, "Channel_" + ac.ChannelNo, ac.ChannelAlias + Glob.GetString("TN_Analog"), ac);
                     }
                 }
+                Prune(zn.Nodes, zone.Channels.Length);
             }
+            Prune(zones.Nodes, count);
             tree.ExpandAll();
             tree.EndUpdate();
+        }
+
+        /// <summary>The node of that name, made or moved to that place when needed, with its text and data set.</summary>
+        private static TreeNode Put(TreeNodeCollection nodes, int index, string name, string text, object tag)
+        {
+            TreeNode node = nodes[name];
+            if (node == null || node.Index != index)
+            {
+                if (node == null) node = new TreeNode { Name = name }; else node.Remove();
+                nodes.Insert(index, node);
+            }
+            node.Text = text;
+            node.Tag = tag;
+            return node;
+        }
+
+        /// <summary>Removes the nodes past the first count, those the radio no longer has.</summary>
+        private static void Prune(TreeNodeCollection nodes, int count)
+        {
+            while (nodes.Count > count) nodes.RemoveAt(count);
         }
 
         /// <summary>The scan list nodes follow the names of the scan lists.</summary>
