@@ -244,12 +244,12 @@ namespace GT10CPS.Tests
             {
                 WfmScanList scan = Ui.Open<WfmScanList>(main, "ScanLists", "NewScan");
                 Assert.False(MainFrm.CreateNewScan);
-                Assert.NotEqual("", Name(MainFrm.CurrRadio.ScanList[2].ScanName));
+                Assert.Equal("Scan 3", Name(MainFrm.CurrRadio.ScanList[2].ScanName));
                 ListBox left = Ui.Ctl<ListBox>(scan, "listleft");
                 left.SelectedIndex = 0;
                 Ui.Ctl<Button>(scan, "btnAdd").PerformClick();
                 Assert.Equal(1, MainFrm.CurrRadio.ScanList[2].ScanMembers[0].ZoneNumber);
-                Assert.NotNull(Ui.Node(main, "ScanLists", "Scan_3"));
+                Assert.Equal("Scan 3", Ui.Node(main, "ScanLists", "Scan_3").Text);
             });
         }
 

@@ -258,7 +258,7 @@ namespace ZENTANIX
             {
                 if (DalBytesConverter.GetName(radio.ScanList[i].ScanName) != "") continue;
                 CreateNewScan = true;
-                SScan scan = new SScan { ScanName = Glob.ConvertBytesArray(DalBytesConverter.GB2312.GetBytes(Glob.GetString("TN_ScanLists") + (i + 1)), 10) };
+                SScan scan = new SScan { ScanName = Glob.ConvertBytesArray(DalBytesConverter.GB2312.GetBytes(Glob.GetString("TN_Scan") + (i + 1)), 10) };
                 TreeNode node = newScan.Parent.Nodes.Insert(newScan.Index, "Scan_" + (i + 1), DalBytesConverter.GetName(scan.ScanName));
                 node.Tag = scan;
                 return node;
