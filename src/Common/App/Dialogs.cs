@@ -10,18 +10,18 @@ namespace ZENTANIX
     /// <summary>A dialog with one text field and OK / Cancel.</summary>
     public class WfmPwdInput : Form
     {
-        protected readonly TextBox txtInput = new TextBox { Location = new Point(110, 18), Width = 170 };
+        protected readonly TextBox txtInput = new TextBox { Location = new Point(12, 42), Width = 276 };
         protected readonly Label lblPrompt = new Label { Location = new Point(12, 21), AutoSize = true };
 
         public WfmPwdInput()
         {
-            Button btnOK = new Button { Text = Glob.GetString("BT_OK"), Location = new Point(110, 55) };
-            Button btnCancel = new Button { Text = Glob.GetString("BT_Cancel"), Location = new Point(205, 55), DialogResult = DialogResult.Cancel };
+            Button btnOK = new Button { Text = Glob.GetString("BT_OK"), Location = new Point(110, 75) };
+            Button btnCancel = new Button { Text = Glob.GetString("BT_Cancel"), Location = new Point(205, 75), DialogResult = DialogResult.Cancel };
             btnOK.Click += (s, e) => { if (Accept()) DialogResult = DialogResult.OK; };
             Controls.AddRange(new Control[] { lblPrompt, txtInput, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
-            ClientSize = new Size(300, 95);
+            ClientSize = new Size(300, 112);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
