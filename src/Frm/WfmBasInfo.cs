@@ -76,6 +76,7 @@ namespace ZENTANIX
             txtSoftVer.Text = Encoding.ASCII.GetString(dev.FirmwareVer);
             txtVerDate.Text = Encoding.ASCII.GetString(dev.CpsDate);
 
+            cmbFreqRange.SelectedIndexChanged -= cmbFreqRange_SelectedIndexChanged;
             Glob.Comb.SetSelectedItem(cmbFreqRange, ComboxUtil.ComboFieldType.FreqRange, dev.FreqRange.ToString());
             // 设置默认选择值
             if (cmbFreqRange.SelectedIndex == -1)

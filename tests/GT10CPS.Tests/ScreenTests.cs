@@ -46,6 +46,17 @@ namespace GT10CPS.Tests
                 Ui.Raise(rx, "OnLostFocus", EventArgs.Empty);
                 Assert.Equal("174.00000", rx.Text);
                 Assert.Equal(174.0, Channel.ConvertFreq(Digital(0, 0).RxFreq));
+
+                // a radio of another range, opened, is shown as it is: its range is selected, no default loaded over it
+                SRadio opened = MainFrm.CurrRadio;
+                opened.Device.FreqRange = 5;
+                opened.BasicSet.RadName = "Opened";
+                MainFrm.CurrRadio = opened;
+                JCommon.ViewMng.GetInstance().DoChange(opened);
+                Ui.Pump();
+                Assert.Equal("5", Glob.Comb.GetSelectedValue(Ui.Ctl<ComboBox>(info, "cmbFreqRange")));
+                Assert.Equal("Opened", MainFrm.CurrRadio.BasicSet.RadName);
+                Assert.Equal(5, MainFrm.CurrRadio.Device.FreqRange);
             });
         }
 
