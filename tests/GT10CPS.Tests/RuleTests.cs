@@ -50,7 +50,8 @@ namespace GT10CPS.Tests
             tone.SetBattQuantyVolume(9);
             tone.Set3MinBeepSwitch(1);
             tone.SetBatteryQuantityToneSwitch(1);
-            Assert.Equal(new[] { 13, 9, 13 }, new int[] { tone.GetKeyToneVolume(), tone.GetBattQuantyVolume(), tone.GetQJModeValue() });
+            tone.SetQJModeValue(3);
+            Assert.Equal(new[] { 13, 9, 3 }, new int[] { tone.GetKeyToneVolume(), tone.GetBattQuantyVolume(), tone.GetQJModeValue() });
             Assert.Equal(new[] { false, true, false, true }, new[] { tone.GetPttKeyToneSwitch(), tone.Get3MinBeepSwitch(), tone.GetKeyToneSwitch(), tone.GetBatteryQuantityToneSwitch() });
 
             SDigitalChannel ch = new SDigitalChannel();

@@ -93,7 +93,11 @@ namespace GT10CPS.Tests
         {
             Ui.Run(main =>
             {
+                SRadio radio = MainFrm.CurrRadio;
+                radio.ToneSet.SetKeyToneVolume(5);
+                MainFrm.CurrRadio = radio;
                 WfmToneSet tones = Ui.Open<WfmToneSet>(main, "ToneSet");
+                Ui.Ctl<ComboBox>(tones, "cmbQJMode").SelectedIndex = 2;
                 Ui.Ctl<CheckBox>(tones, "chkBtnKeyTone").Checked = false;
                 Ui.Ctl<CheckBox>(tones, "chkPttKeyTone").Checked = false;
                 Ui.Ctl<ComboBox>(tones, "cmbMsgTone").SelectedIndex = 0;
@@ -102,6 +106,8 @@ namespace GT10CPS.Tests
                 Assert.False(tone.GetPttKeyToneSwitch());
                 Assert.True(tone.GetBatteryQuantityToneSwitch());
                 Assert.Equal(0, tone.MsgTone);
+                Assert.Equal(5, tone.GetKeyToneVolume());
+                Assert.Equal(2, tone.GetQJModeValue());
             });
         }
 

@@ -109,9 +109,9 @@ namespace ZENTANIX.Dal
     public struct STone
     {
         public byte GroupTone, MsgTone, CallTone;
-        /// <summary>Bit 0 PTT key tone, 1 three-minute beep, 2 key tone, 3 battery quantity tone.</summary>
+        /// <summary>Bit 0 PTT key tone, 1 three-minute beep, 2 key tone, 3 battery quantity tone; high nibble the scene mode.</summary>
         public byte Switches;
-        /// <summary>Low nibble key tone volume (also the scene mode), high nibble battery quantity volume.</summary>
+        /// <summary>Low nibble key tone volume, high nibble battery quantity volume.</summary>
         public byte Volumes;
 
         public bool GetPttKeyToneSwitch() { return B.GetBits(Switches, 0x01) == 1; }
@@ -126,7 +126,8 @@ namespace ZENTANIX.Dal
         public void SetKeyToneVolume(byte v) { Volumes = B.SetBits(Volumes, 0x0F, v); }
         public byte GetBattQuantyVolume() { return B.GetBits(Volumes, 0xF0); }
         public void SetBattQuantyVolume(byte v) { Volumes = B.SetBits(Volumes, 0xF0, v); }
-        public byte GetQJModeValue() { return GetKeyToneVolume(); }
+        public byte GetQJModeValue() { return B.GetBits(Switches, 0xF0); }
+        public void SetQJModeValue(byte v) { Switches = B.SetBits(Switches, 0xF0, v); }
     }
 
     [Serializable]

@@ -92,7 +92,7 @@ namespace ZENTANIX
                 radio.ToneSet.SetKeyToneVolume((byte)nupdKeyVolume.Value);
                 radio.ToneSet.SetPttKeyToneSwitch(chkPttKeyTone.Checked ? (byte)1 : (byte)0);
                 radio.ToneSet.Set3MinBeepSwitch(chk3minHit.Checked ? (byte)1 : (byte)0);
-                radio.ToneSet.SetKeyToneVolume((byte)cmbQJMode.SelectedIndex);
+                radio.ToneSet.SetQJModeValue((byte)cmbQJMode.SelectedIndex);
                 radio.ChannelTone = ChannelVolume.Enabled ? (byte)128 : (byte)0;
                 byte val = 0;
 
