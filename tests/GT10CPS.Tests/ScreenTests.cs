@@ -372,6 +372,8 @@ namespace GT10CPS.Tests
                 Ui.Ctl<ComboBox>(ptt, "cmbPttMode").SelectedIndex = 1;
                 Ui.Ctl<ComboBox>(ptt, "cmbConnectID").SelectedIndex = 3;
                 Ui.Ctl<ComboBox>(ptt, "cmbDisconnectID").SelectedIndex = 0;
+                foreach (string culture in new[] { "zh-CN", "en-US" }) Ui.SetLanguage(main, culture);
+                Assert.Equal(3, Ui.Ctl<ComboBox>(ptt, "cmbConnectID").SelectedIndex);
                 Ui.Open<WfmDtmfPttTemp>(main, "PttTemps", "PttTemp_1");
                 SPttDTMFCode stored = MainFrm.CurrRadio.PttDTMF[2];
                 Assert.Equal(new byte[] { 2, 3, 1, 3, 0 }, new[] { stored.DualToneIndex, stored.PttIDType, stored.PttIDMode, stored.ConnectID, stored.DisconnectID });

@@ -96,6 +96,8 @@ namespace ZENTANIX
 
         void InitDtmfSeqs()
         {
+            bool isAssign = m_isAssign;
+            m_isAssign = true;
             List<DictionaryEntry> op_Model = new List<DictionaryEntry>();
             SRadio tRadio = MainFrm.CurrRadio;
             op_Model.Add(new DictionaryEntry(0, MainFrm.UICulture == "en-US" ? "None" : "无"));
@@ -114,6 +116,9 @@ namespace ZENTANIX
             cmbDisconnectID.DataSource = op_Model1;
             cmbConnectID.ValueMember=cmbDisconnectID.ValueMember = "key";
             cmbDisconnectID.DisplayMember = cmbConnectID.DisplayMember = "value";
+            Glob.Comb.SetSelectedItem(cmbConnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.ConnectID.ToString());
+            Glob.Comb.SetSelectedItem(cmbDisconnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.DisconnectID.ToString());
+            m_isAssign = isAssign;
         }
 
         void StoreViews()
