@@ -315,6 +315,14 @@ namespace GT10CPS.Tests
                 Assert.Equal(1 << 4 | 1, stored.AckChannel);
                 Assert.Equal(6, stored.RudeTXTimes);
                 Assert.Equal("SOS", Ui.Node(main, "AlarmSys", "Alarm_2").Text);
+
+                // a change of the radio's alarm system is shown, and the next edit keeps it
+                SRadio radio = MainFrm.CurrRadio;
+                radio.AlarmSys[1].SysName = "Fire";
+                JCommon.ViewMng.GetInstance().DoChange(radio);
+                Assert.Equal("Fire", Ui.Ctl<TextBox>(alarm, "txtSysName").Text);
+                Ui.Ctl<NumericUpDown>(alarm, "nupdRuleTxTimes").Value = 4;
+                Assert.Equal("Fire", MainFrm.CurrRadio.AlarmSys[1].SysName);
             });
         }
 

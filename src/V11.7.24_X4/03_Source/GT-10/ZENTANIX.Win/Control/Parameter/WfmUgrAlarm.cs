@@ -94,7 +94,7 @@ namespace ZENTANIX
                 if (m_AlaSys.GetAlarmAndID(EmAlarmAndID.UrgentAlarmID) ==
                             _CurrRadio.AlarmSys[i].GetAlarmAndID(EmAlarmAndID.UrgentAlarmID))
                 {
-                    SetUrgAlarm(m_AlaSys);
+                    SetUrgAlarm(_CurrRadio.AlarmSys[i]);
                     break;
                 }
             }
