@@ -293,6 +293,17 @@ namespace GT10CPS.Tests
                 right.SelectedIndex = -1;
                 string[] messages = Ui.Dialogs(Ui.Ctl<Button>(group, "btnRemove").PerformClick, Ui.CloseAll);
                 Assert.Equal(new[] { Glob.GetString("WM_RemoveMemberOfGroupCall") }, messages);
+
+                // a contact whose index begins as a member's does is still offered
+                SContact[] contacts = MainFrm.CurrRadio.ContactList;
+                contacts[7] = new SContact { CttIndex = 10, CallType = 4, ContactName = "Ten", CallID = 10 };
+                contacts[8] = new SContact { CttIndex = 100, CallType = 4, ContactName = "Hundred", CallID = 100 };
+                Glob.m_DigCallMnt.DoChange(null);
+                left.SelectedIndex = left.FindStringExact("Ten");
+                Ui.Ctl<Button>(group, "btnAdd").PerformClick();
+                Ui.Open<WfmGroupList>(main, "GroupLists", "Group_2");
+                Assert.NotEqual(-1, left.FindStringExact("Hundred"));
+                Assert.NotEqual(-1, right.FindStringExact("Ten"));
             });
         }
 

@@ -124,7 +124,7 @@ namespace ZENTANIX
                         string s;
                         DictionaryEntry de = rightList[j];
                         s = de.Key.ToString();
-                        if (str.Substring(0, 2) == s.Substring(0, 2))
+                        if (str.Split('-')[0] == s.Split('-')[0])
                         {
                             isUsed = true;
                             break;
