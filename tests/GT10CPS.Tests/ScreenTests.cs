@@ -146,6 +146,10 @@ namespace GT10CPS.Tests
             Ui.Run(main =>
             {
                 WfmDMRSet dmr = Ui.Open<WfmDMRSet>(main, "DMRSet");
+                ComboBox tot = Ui.Ctl<ComboBox>(dmr, "cmbTOTTime");
+                Assert.Equal(MainFrm.CurrRadio.BasicSetSpl.TotTime.ToString(), Glob.Comb.GetSelectedValue(tot));
+                tot.SelectedIndex = 6;
+                Assert.Equal(6, MainFrm.CurrRadio.BasicSetSpl.TotTime);
                 Ui.Ctl<NumericUpDown>(dmr, "nupdFormeSendNum").Value = 9;
                 Ui.Ctl<ComboBox>(dmr, "cmbCallKeepTime").SelectedIndex = 12;
                 Ui.Ctl<CheckBox>(dmr, "chkRmtKillDec").Checked = false;

@@ -50,6 +50,7 @@ namespace ZENTANIX
             Glob.ConstructDMRActivateWaitTime(cmbActiveWaitTime);
             Glob.ConstructDMRActivateWaitTime(cmbOASCUWaitTime);
             Glob.ConstructCallKeepTime(cmbCallKeepTime);
+            Glob.ConstructTOTTime(cmbTOTTime);
             Glob.Comb.ConstructCombox(cmbRMMonitorTime, "RemoteMntTime", false);
             Glob.m_LangMnt.ViewElementChanged += m_LangMnt_ViewElementChanged;
 
@@ -130,6 +131,8 @@ namespace ZENTANIX
                 rdo.DMR.RemoteListen = bValue;
                 byte.TryParse(Glob.Comb.GetSelectedValue(cmbPGcallKeepTime), out bValue);
                 rdo.DMR.ToTTime = bValue;
+                byte.TryParse(Glob.Comb.GetSelectedValue(cmbTOTTime), out bValue);
+                rdo.BasicSetSpl.TotTime = bValue;
                 rdo.DMR.SetRemoteDec(EmRemoteDecType.Alert, chkAlertDec.Checked);
                 rdo.DMR.SetRemoteDec(EmRemoteDecType.CHECKED, chkCheckDec.Checked);
                 rdo.DMR.SetRemoteDec(EmRemoteDecType.ACTIVERR, chkActivateDec.Checked);
