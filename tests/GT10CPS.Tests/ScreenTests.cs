@@ -137,6 +137,17 @@ namespace GT10CPS.Tests
                 Assert.Equal(2, radio.OneTouchCall[3].CallType);
                 Assert.Equal(0, radio.OneTouchCall[2].CallMode);
                 Assert.Equal(6, radio.OneTouchCall.Length);
+
+                foreach (string culture in new[] { "zh-CN", "en-US" }) Ui.SetLanguage(main, culture);
+                grid = Ui.Ctl<Panel>(keys, "plOneTouchCall").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(5, grid.Rows.Count);
+                Assert.Equal(6, MainFrm.CurrRadio.OneTouchCall.Length);
+                Assert.Equal(2, MainFrm.CurrRadio.OneTouchCall[3].CallType);
+                radio = MainFrm.CurrRadio;
+                radio.OneTouchCall[2].CallMode = 1;
+                JCommon.ViewMng.GetInstance().DoChange(radio);
+                Assert.Equal(5, grid.Rows.Count);
+                Assert.False(grid.Rows[2].Cells[2].ReadOnly);
             });
         }
 

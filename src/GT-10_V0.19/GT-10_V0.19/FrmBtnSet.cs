@@ -243,6 +243,7 @@ namespace ZENTANIX
 
         private void WfmBtnSet_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
+            this.m_isAssign = true;
             SRadio radio = (SRadio) e.Element;
             Glob.Comb.SetSelectedItem(this.cmbLongBtnTime, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnLongTime.ToString());
             Glob.Comb.SetSelectedItem(this.cmbBlackLong, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnBlackLongTime.ToString());
@@ -255,6 +256,7 @@ namespace ZENTANIX
             Glob.Comb.SetSelectedItem(this.cmbP2Short, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnP2ShortTime.ToString());
             Glob.Comb.SetSelectedItem(this.cmbYellowLong, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnYellowLongTime.ToString());
             Glob.Comb.SetSelectedItem(this.cmbYellowShort, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnYellowShortTime.ToString());
+            this.m_Grid.Clear();
             for (int i = 0; i < radio.OneTouchCall.Length; i++)
             {
                 bool isCallEditable;
