@@ -6,6 +6,7 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -1,9 +1,12 @@
 namespace GT10CPS.Tests
 {
+    using System;
     using System.ComponentModel;
     using System.Globalization;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
+    using JCommon;
     using Xunit;
     using ZENTANIX;
 
@@ -41,6 +44,12 @@ namespace GT10CPS.Tests
                         Assert.Equal(new ComponentResourceManager(screen.GetType()).GetString("$this.Text", new CultureInfo(culture)), screen.Text);
                     }
                 }
+
+                // a closed screen is no more held by the language notice
+                Form[] screens = main.MdiChildren;
+                foreach (Form screen in screens) screen.Close();
+                Delegate notice = (Delegate)typeof(ViewMng).GetField("ViewElementChanged", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Glob.m_LangMnt);
+                Assert.DoesNotContain(notice == null ? new Delegate[0] : notice.GetInvocationList(), h => screens.Contains(h.Target as Form));
             });
         }
     }

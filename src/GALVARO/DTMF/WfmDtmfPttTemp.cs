@@ -194,6 +194,7 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
+            Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

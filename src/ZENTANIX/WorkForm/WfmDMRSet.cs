@@ -258,6 +258,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             JCommon.ViewMng.GetInstance().ViewElementChanged -= WfmDMRSet_ViewElementChanged;
+            Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
             MainFrm.ReleaseObj(Name);
             if (disposing && (components != null))
             {

@@ -7,6 +7,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             JCommon.ViewMng.GetInstance().ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(WfmToneSet_ViewElementChanged);
+            Glob.m_LangMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (components != null))
             {
