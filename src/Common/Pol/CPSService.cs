@@ -3,6 +3,7 @@ namespace ZENTANIX.Pol
     using System;
     using System.Configuration;
     using System.IO;
+    using System.Runtime.Serialization;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Text;
     using ZENTANIX.Dal;
@@ -32,7 +33,7 @@ namespace ZENTANIX.Pol
             {
                 using (FileStream fs = File.OpenRead(path))
                 {
-                    radio = (SRadio)new BinaryFormatter().Deserialize(fs);
+                    radio = (SRadio)new BinaryFormatter { Binder = new RadioDataBinder() }.Deserialize(fs);
                 }
                 er.Result = true;
             }
@@ -73,6 +74,17 @@ namespace ZENTANIX.Pol
             ExecResult er = new ExecResult();
             RadioLink.Request(RadioLink.CMD_TUNE_SAVE, RadioLink.ToBytes(tune), er);
             return er;
+        }
+
+        /// <summary>A radio data file holds the radio's own data types (ZENTANIX.Dal) and no other object.</summary>
+        private sealed class RadioDataBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = typeof(SRadio).Assembly.GetType(typeName);
+                if (type == null || type.Namespace != typeof(SRadio).Namespace) throw new SerializationException(typeName);
+                return type;
+            }
         }
     }
 }
