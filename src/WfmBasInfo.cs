@@ -77,7 +77,7 @@ namespace ZENTANIX
             txtVerDate.Text = Encoding.ASCII.GetString(dev.CpsDate);
 
             cmbFreqRange.SelectedIndexChanged -= cmbFreqRange_SelectedIndexChanged;
-            Glob.Comb.SetSelectedItem(cmbFreqRange, ComboxUtil.ComboFieldType.FreqRange, dev.FreqRange.ToString());
+            Glob.Comb.SetSelectedItem(cmbFreqRange, ComboxUtil.ComboFieldType.Value, dev.FreqRange.ToString());
             // 设置默认选择值
             if (cmbFreqRange.SelectedIndex == -1)
                 cmbFreqRange.SelectedIndex = 0;

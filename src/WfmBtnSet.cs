@@ -245,17 +245,17 @@ namespace ZENTANIX
         {
             this.m_isAssign = true;
             SRadio radio = (SRadio) e.Element;
-            Glob.Comb.SetSelectedItem(this.cmbLongBtnTime, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnLongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbBlackLong, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnBlackLongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbBlackShort, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnBlackShortTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbBlueLong, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnBlueLongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbBlueShort, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnBlueShortTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbP1Long, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnP1LongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbP1Short, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnP1ShortTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbP2Long, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnP2LongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbP2Short, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnP2ShortTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbYellowLong, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnYellowLongTime.ToString());
-            Glob.Comb.SetSelectedItem(this.cmbYellowShort, ComboxUtil.ComboFieldType.CF_ID, radio.ButtonKey.BtnYellowShortTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbLongBtnTime, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnLongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbBlackLong, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnBlackLongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbBlackShort, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnBlackShortTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbBlueLong, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnBlueLongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbBlueShort, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnBlueShortTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbP1Long, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnP1LongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbP1Short, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnP1ShortTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbP2Long, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnP2LongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbP2Short, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnP2ShortTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbYellowLong, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnYellowLongTime.ToString());
+            Glob.Comb.SetSelectedItem(this.cmbYellowShort, ComboxUtil.ComboFieldType.Value, radio.ButtonKey.BtnYellowShortTime.ToString());
             this.m_Grid.Clear();
             for (int i = 0; i < radio.OneTouchCall.Length; i++)
             {

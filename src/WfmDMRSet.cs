@@ -83,11 +83,11 @@ namespace ZENTANIX
                 nupdActivResendTimes.Value = rdo.DMR.JiHuoResendTime;
                 nupdFormeSendNum.Value = rdo.DMR.FrontSend;
                 nupdOASCURsendTimes.Value = rdo.DMR.OACResendTime;
-                Glob.Comb.SetSelectedItem(cmbCallKeepTime, ComboxUtil.ComboFieldType.Key, rdo.DMR.CallKeepTime.ToString());
-                Glob.Comb.SetSelectedItem(cmbOASCUWaitTime, ComboxUtil.ComboFieldType.Key, rdo.DMR.OACWaitTime.ToString());
-                Glob.Comb.SetSelectedItem(cmbRMMonitorTime, ComboxUtil.ComboFieldType.Key, rdo.DMR.RemoteListen.ToString());
-                Glob.Comb.SetSelectedItem(cmbPGcallKeepTime, ComboxUtil.ComboFieldType.Key, rdo.DMR.ToTTime.ToString());
-                Glob.Comb.SetSelectedItem(cmbTOTTime, ComboxUtil.ComboFieldType.Key, rdo.BasicSetSpl.TotTime.ToString());
+                Glob.Comb.SetSelectedItem(cmbCallKeepTime, ComboxUtil.ComboFieldType.Value, rdo.DMR.CallKeepTime.ToString());
+                Glob.Comb.SetSelectedItem(cmbOASCUWaitTime, ComboxUtil.ComboFieldType.Value, rdo.DMR.OACWaitTime.ToString());
+                Glob.Comb.SetSelectedItem(cmbRMMonitorTime, ComboxUtil.ComboFieldType.Value, rdo.DMR.RemoteListen.ToString());
+                Glob.Comb.SetSelectedItem(cmbPGcallKeepTime, ComboxUtil.ComboFieldType.Value, rdo.DMR.ToTTime.ToString());
+                Glob.Comb.SetSelectedItem(cmbTOTTime, ComboxUtil.ComboFieldType.Value, rdo.BasicSetSpl.TotTime.ToString());
                 for (int i = 0; i < cmbActiveWaitTime.Items.Count; i++)
                 {
                     if (((DictionaryEntry) cmbActiveWaitTime.Items[i]).Key.Equals(rdo.DMR.JiHuoWaitTime.ToString()))

@@ -84,12 +84,12 @@ namespace ZENTANIX
 
             m_isAssign = true;
             m_Ptt = contact;
-            Glob.Comb.SetSelectedItem(cmbDuoSysIndex, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.DualToneIndex.ToString());
-            Glob.Comb.SetSelectedItem(cmbPttID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.PttIDType.ToString());
-            Glob.Comb.SetSelectedItem(cmbPttMode, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.PttIDMode.ToString());
+            Glob.Comb.SetSelectedItem(cmbDuoSysIndex, ComboxUtil.ComboFieldType.Value, m_Ptt.DualToneIndex.ToString());
+            Glob.Comb.SetSelectedItem(cmbPttID, ComboxUtil.ComboFieldType.Value, m_Ptt.PttIDType.ToString());
+            Glob.Comb.SetSelectedItem(cmbPttMode, ComboxUtil.ComboFieldType.Value, m_Ptt.PttIDMode.ToString());
             InitDtmfSeqs();
-            Glob.Comb.SetSelectedItem(cmbConnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.ConnectID.ToString());
-            Glob.Comb.SetSelectedItem(cmbDisconnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.DisconnectID.ToString());
+            Glob.Comb.SetSelectedItem(cmbConnectID, ComboxUtil.ComboFieldType.Value, m_Ptt.ConnectID.ToString());
+            Glob.Comb.SetSelectedItem(cmbDisconnectID, ComboxUtil.ComboFieldType.Value, m_Ptt.DisconnectID.ToString());
             m_isAssign = false;
             StoreViews();
         }
@@ -116,8 +116,8 @@ namespace ZENTANIX
             cmbDisconnectID.DataSource = op_Model1;
             cmbConnectID.ValueMember=cmbDisconnectID.ValueMember = "key";
             cmbDisconnectID.DisplayMember = cmbConnectID.DisplayMember = "value";
-            Glob.Comb.SetSelectedItem(cmbConnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.ConnectID.ToString());
-            Glob.Comb.SetSelectedItem(cmbDisconnectID, ComboxUtil.ComboFieldType.CFT_VALUE, m_Ptt.DisconnectID.ToString());
+            Glob.Comb.SetSelectedItem(cmbConnectID, ComboxUtil.ComboFieldType.Value, m_Ptt.ConnectID.ToString());
+            Glob.Comb.SetSelectedItem(cmbDisconnectID, ComboxUtil.ComboFieldType.Value, m_Ptt.DisconnectID.ToString());
             m_isAssign = isAssign;
         }
 

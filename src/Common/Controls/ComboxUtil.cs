@@ -9,8 +9,8 @@ namespace System.Windows.Forms.Components
     /// <summary>The combo lists of one culture, read from Comb_&lt;culture&gt;.xml.</summary>
     public class ComboxUtil
     {
-        /// <summary>Which field of an item a value is compared with: all spellings mean the item's value.</summary>
-        public enum ComboFieldType { Value, value = Value, Key = Value, CF_ID = Value, CFT_VALUE = Value, FreqRange = Value }
+        /// <summary>Which field of an item a value is compared with: the item's value.</summary>
+        public enum ComboFieldType { Value }
 
         private readonly Dictionary<string, List<DictionaryEntry>> lists = new Dictionary<string, List<DictionaryEntry>>();
 
