@@ -160,9 +160,9 @@ namespace ZENTANIX
 
                 m_Grid.AddRow
                 (
-                    new Param() { ParamName = "ID", ParamValue = (i + 1).ToString(), EditType = CtrlStyle.Edit, ReadOnly = true },
-                    new Param() { ParamName = "IDX", ParamValue = decVal, EditType = CtrlStyle.Edit, ReadOnly = false },
-                    new Param() { ParamName = "Msg", ParamValue = hexVal, EditType = CtrlStyle.Edit, ReadOnly = false, MaxLength = 64 }
+                    new Param() { ParamName = "ID", ParamValue = (i + 1).ToString(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true },
+                    new Param() { ParamName = "IDX", ParamValue = decVal, EditType = CtrlStyle.CS_EDIT, ReadOnly = false },
+                    new Param() { ParamName = "Msg", ParamValue = hexVal, EditType = CtrlStyle.CS_EDIT, ReadOnly = false, MaxLength = 64 }
                 );
             }
 
@@ -293,8 +293,8 @@ namespace ZENTANIX
 
             this.m_Grid.AddRow
             (
-                new Param() { ParamName = "ID", ParamValue = (1 + this.m_Grid.RowsCount).ToString(), EditType = CtrlStyle.Edit, ReadOnly = true },
-                new Param() { ParamName = "Msg", ParamValue = Glob.GetResString("UM_TextMsg") + (this.m_Grid.RowsCount + 1).ToString(), EditType = CtrlStyle.Edit, ReadOnly = false, MaxLength = 20 }
+                new Param() { ParamName = "ID", ParamValue = (1 + this.m_Grid.RowsCount).ToString(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true },
+                new Param() { ParamName = "Msg", ParamValue = Glob.GetResString("UM_TextMsg") + (this.m_Grid.RowsCount + 1).ToString(), EditType = CtrlStyle.CS_EDIT, ReadOnly = false, MaxLength = 20 }
             );
 
             StoreViews();
@@ -309,7 +309,7 @@ namespace ZENTANIX
         /// <param name="e"></param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.m_Grid.SelectType == GridParam.GridSelectStyle.RowHeaderSelect)
+            if (this.m_Grid.SelectType == GridParam.GridSelectStyle.GSS_Row)
             {
                 this.m_Grid.DeleteRow(this.m_Grid.CurrentRowIndex);//删除选定项
 

@@ -6,8 +6,8 @@ namespace System.Windows.GridCtrl
     using System.Windows.Forms;
     using System.Windows.Forms.Components;
 
-    /// <summary>How a cell is edited: CS_EDIT and Edit both mean a text cell.</summary>
-    public enum CtrlStyle { CS_EDIT, Edit = CS_EDIT, COMBO, TEXTBOX_CANNOT_INPUT }
+    /// <summary>How a cell is edited: CS_EDIT a text cell.</summary>
+    public enum CtrlStyle { CS_EDIT, COMBO, TEXTBOX_CANNOT_INPUT }
 
     /// <summary>What a grid cell holds and how it is edited.</summary>
     public class Param
@@ -47,8 +47,8 @@ namespace System.Windows.GridCtrl
     /// <summary>A grid of Param cells, a DataGridView filling its host panel.</summary>
     public class GridParam
     {
-        /// <summary>What is selected: every spelling but None means a whole row.</summary>
-        public enum GridSelectStyle { None, GSS_Row, GSS_RowMulti = GSS_Row, RowHeaderSelect = GSS_Row }
+        /// <summary>What is selected: no row, one whole row, several whole rows.</summary>
+        public enum GridSelectStyle { None, GSS_Row, GSS_RowMulti }
 
         private readonly Panel host;
         private readonly DataShownGridColumn[] columns;
@@ -71,7 +71,7 @@ namespace System.Windows.GridCtrl
         public int ColumnPerCharWidth { set { foreach (DataGridViewColumn c in grid.Columns) c.MinimumWidth = value; } }
         public int RowsCount { get { return grid.Rows.Count; } }
         public int CurrentRowIndex { get { return grid.CurrentRow == null ? -1 : grid.CurrentRow.Index; } }
-        public GridSelectStyle SelectType { get { return grid.SelectedRows.Count > 0 ? GridSelectStyle.GSS_Row : GridSelectStyle.None; } }
+        public GridSelectStyle SelectType { get { return grid.SelectedRows.Count > 1 ? GridSelectStyle.GSS_RowMulti : grid.SelectedRows.Count == 1 ? GridSelectStyle.GSS_Row : GridSelectStyle.None; } }
 
         public void ConstructGrid()
         {
