@@ -56,8 +56,8 @@ namespace ZENTANIX
             Glob.Comb.ConstructCombox(cmbEncryptType, "EncryptType", false);
             cmbEncryptType.SelectedIndexChanged += new EventHandler(cmbEncryptType_SelectedIndexChanged);
 
-            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(this.WfmDmrMsg_ViewElementChanged);
-            this.Shown += new EventHandler(WfmDmrMsg_Shown);
+            ViewMng.GetInstance().ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(this.WfmChannelEncrypt_ViewElementChanged);
+            this.Shown += new EventHandler(WfmChannelEncrypt_Shown);
 
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
 
@@ -263,7 +263,7 @@ namespace ZENTANIX
             }
         }
 
-        private void WfmDmrMsg_Shown(object sender, EventArgs e)
+        private void WfmChannelEncrypt_Shown(object sender, EventArgs e)
         {
             this.m_isAssign = true;
 
@@ -273,7 +273,7 @@ namespace ZENTANIX
             this.m_isAssign = false;
         }
 
-        private void WfmDmrMsg_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
+        private void WfmChannelEncrypt_ViewElementChanged(object sender, ViewElementChangedEventArgs e)
         {
             ConstructGridKeyValues();
         }
@@ -378,7 +378,7 @@ namespace ZENTANIX
 
         protected override void Dispose(bool disposing)
         {
-            ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.WfmDmrMsg_ViewElementChanged);
+            ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.WfmChannelEncrypt_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
 

@@ -79,11 +79,11 @@ namespace ZENTANIX
             }
         }
 
-        public void SetPttTemp(SPttDTMFCode contact)
+        public void SetPttTemp(SPttDTMFCode pttTemp)
         {
 
             m_isAssign = true;
-            m_Ptt = contact;
+            m_Ptt = pttTemp;
             Glob.Comb.SetSelectedItem(cmbDuoSysIndex, ComboxUtil.ComboFieldType.Value, m_Ptt.DualToneIndex.ToString());
             Glob.Comb.SetSelectedItem(cmbPttID, ComboxUtil.ComboFieldType.Value, m_Ptt.PttIDType.ToString());
             Glob.Comb.SetSelectedItem(cmbPttMode, ComboxUtil.ComboFieldType.Value, m_Ptt.PttIDMode.ToString());

@@ -18,9 +18,9 @@ namespace ZENTANIX
            
             m_isAssign = true;
             InitializeComponent();
-            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmScanList_ViewElementChanged);
-            this.Shown += new EventHandler(WfmScanList_Shown);
-            Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_AnalChaMnt_ViewElementChanged);
+            JCommon.ViewMng.GetInstance().ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(WfmGroupList_ViewElementChanged);
+            this.Shown += new EventHandler(WfmGroupList_Shown);
+            Glob.m_DigCallMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged += new EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
             this.Text = Glob.GetString("WM_GrpList");
         }
@@ -34,14 +34,14 @@ namespace ZENTANIX
             ChangLanguage.SetLang(e.Element.ToString(), this, typeof(WfmGroupList));
         }
 
-        private void m_AnalChaMnt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
+        private void m_DigCallMnt_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
             InitGroupList();
         }
 
-        private void WfmScanList_Shown(object sender, EventArgs e)
+        private void WfmGroupList_Shown(object sender, EventArgs e)
         {
-            WfmScanList_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs(MainFrm.CurrRadio));
+            WfmGroupList_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs(MainFrm.CurrRadio));
             m_isAssign = false;
         }
 
@@ -53,16 +53,16 @@ namespace ZENTANIX
             m_isAssign = true;
         }
 
-        public void SetScanMnt(object mn)
+        public void SetGroupMnt(object mn)
         {
             this.m_Mn = mn;
         }
 
-        public void SetScanObj(ZENTANIX.Dal.SGroup scan)
+        public void SetGroupObj(ZENTANIX.Dal.SGroup group)
         {
             IsHidden = false;
             m_isAssign = true;
-            m_Group = scan;
+            m_Group = group;
             txtScanName.Text = Encoding.GetEncoding("GB2312").GetString(this.m_Group.GroupName).Replace("\0", "");
             this.Text = txtScanName.Text;
             InitGroupList();
@@ -204,7 +204,7 @@ namespace ZENTANIX
             return index - 1;
         }
 
-        private void WfmScanList_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
+        private void WfmGroupList_ViewElementChanged(object sender, JCommon.ViewElementChangedEventArgs e)
         {
         }
 

@@ -215,7 +215,7 @@ namespace ZENTANIX
                     break;
                 case "GroupLists":
                     if (node.Tag == null) return;
-                    Open<WfmGroupList>(f => { f.CloseCurrentData(); f.SetScanMnt(node); f.SetScanObj((SGroup)node.Tag); });
+                    Open<WfmGroupList>(f => { f.CloseCurrentData(); f.SetGroupMnt(node); f.SetGroupObj((SGroup)node.Tag); });
                     break;
                 case "ScanLists":
                     if (node.Name == "NewScan") node = NewScanNode(node);
