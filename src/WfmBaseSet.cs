@@ -267,7 +267,7 @@ label9.Visible = cmbVox.Visible = true;
             if (!chkBattSave.Checked)
             {
                 nupdBattSaveStartTime.Enabled = false;
-                nupdBattSaveStartTime.Value = 10;
+                nupdBattSaveStartTime.Value = ParaRanges.MIN_BATT_SAVE_TIME;
             }
             else
             {

@@ -116,56 +116,56 @@ namespace ZENTANIX
             {
                 if ("1" == e.ParaData.ParamValue)
                 {
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 2, true);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 3, true);
-                    Param callType1Data = this.m_Grid.GetCellData(e.GridCell.RowIndex, 3);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALL, true);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLTYPE, true);
+                    Param callType1Data = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLTYPE);
                     callType1Data.ComboxName = "OneTouCallType";
-                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, 3, callType1Data);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 4, callType1Data.ParamValue == "2");
+                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLTYPE, callType1Data);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLMSG, callType1Data.ParamValue == "2");
                     if (callType1Data.ParamValue == "2")
                     {
-                        Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, 4);
+                        Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLMSG);
                         callMsgData.ComboxName = "CallMsgs";
-                        this.m_Grid.SetCellValue(e.GridCell.RowIndex, 4, callMsgData);
+                        this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLMSG, callMsgData);
                     }
                 }
                 else if ("2" == e.ParaData.ParamValue)
                 {
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 2, false);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 3, true);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 4, true);
-                    Param callType2Data = this.m_Grid.GetCellData(e.GridCell.RowIndex, 3);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALL, false);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLTYPE, true);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLMSG, true);
+                    Param callType2Data = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLTYPE);
                     callType2Data.ComboxName = "DTMFList";
-                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, 3, callType2Data);
-                    Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, 4);
+                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLTYPE, callType2Data);
+                    Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLMSG);
                     callMsgData.ComboxName = "DTMFCodes";
-                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, 4, callMsgData);
+                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLMSG, callMsgData);
                 }
                 else
                 {
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 2, false);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 3, false);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 4, false);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALL, false);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLTYPE, false);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLMSG, false);
                 }
             }
-            else if (3 == e.GridCell.ColumnIndex)
+            else if (COL_CALLTYPE == e.GridCell.ColumnIndex)
             {
                 if (this.m_Grid.GetCellData(e.GridCell.RowIndex, 1).ParamValue == "1")
                 {
                     if (e.ParaData.ParamValue == "2")
                     {
-                        Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, 4);
+                        Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLMSG);
                         callMsgData.ComboxName = "CallMsgs";
-                        this.m_Grid.SetCellValue(e.GridCell.RowIndex, 4, callMsgData);
+                        this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLMSG, callMsgData);
                     }
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 4, e.ParaData.ParamValue == "2");
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLMSG, e.ParaData.ParamValue == "2");
                 }
                 else
                 {
-                    Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, 4);
+                    Param callMsgData = this.m_Grid.GetCellData(e.GridCell.RowIndex, COL_CALLMSG);
                     callMsgData.ComboxName = "DTMFCodes";
-                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, 4, callMsgData);
-                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, 4, true);
+                    this.m_Grid.SetCellValue(e.GridCell.RowIndex, COL_CALLMSG, callMsgData);
+                    this.m_Grid.SetCellEditable(e.GridCell.RowIndex, COL_CALLMSG, true);
                 }
             }
             this.StoreViews();
@@ -357,11 +357,11 @@ namespace ZENTANIX
                     SOneTouchCall call = new SOneTouchCall(null);
                     byte.TryParse(this.m_Grid.GetCellData(i, 1).ParamValue, out num);
                     call.CallMode = num;
-                    byte.TryParse(this.m_Grid.GetCellData(i, 2).ParamValue, out num);
+                    byte.TryParse(this.m_Grid.GetCellData(i, COL_CALL).ParamValue, out num);
                     call.Call = num;
-                    byte.TryParse(this.m_Grid.GetCellData(i, 3).ParamValue, out num);
+                    byte.TryParse(this.m_Grid.GetCellData(i, COL_CALLTYPE).ParamValue, out num);
                     call.CallType = num;
-                    byte.TryParse(this.m_Grid.GetCellData(i, 4).ParamValue, out num);
+                    byte.TryParse(this.m_Grid.GetCellData(i, COL_CALLMSG).ParamValue, out num);
                     call.CallMessage = num;
                     onetouchcalls.Add(call);
                 }

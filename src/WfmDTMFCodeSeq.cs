@@ -59,7 +59,7 @@ namespace ZENTANIX
                         break;
                     }
                     m_Grid.AddRow(new GridCtrl.Param() { ParamName = "ID", ParamValue = (1 + m_Grid.RowsCount).ToString(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true },
-                                       new GridCtrl.Param() { ParamName = "DTMFCode", ParamValue = radio.DTMFCodeDiagram[i].GetDTMFCodeSTR(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true, MaxLength = 20 });
+                                       new GridCtrl.Param() { ParamName = "DTMFCode", ParamValue = radio.DTMFCodeDiagram[i].GetDTMFCodeSTR(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true, MaxLength = SDtmfCodeDiagram.MaxLength });
                 }
             }
             catch (Exception)
@@ -77,7 +77,7 @@ namespace ZENTANIX
             {
                 string dtmfStr = craateDT.DTMFCode;
                 m_Grid.AddRow(new GridCtrl.Param() { ParamName = "ID", ParamValue = (1 + m_Grid.RowsCount).ToString(), EditType = CtrlStyle.CS_EDIT, ReadOnly = true },
-                                    new GridCtrl.Param() { ParamName = "DTMFCode", ParamValue = dtmfStr, EditType = CtrlStyle.CS_EDIT, ReadOnly = true, MaxLength = 20 });
+                                    new GridCtrl.Param() { ParamName = "DTMFCode", ParamValue = dtmfStr, EditType = CtrlStyle.CS_EDIT, ReadOnly = true, MaxLength = SDtmfCodeDiagram.MaxLength });
             }
             StoreViews();
             btnModify.Enabled = btnDelete.Enabled =(m_Grid.RowsCount!=0);

@@ -4,6 +4,7 @@ namespace ZENTANIX
     using System.Drawing;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using ZENTANIX.Dal;
 
     public enum EditType { ADD, EDIT }
 
@@ -50,7 +51,7 @@ namespace ZENTANIX
             Text = Glob.GetString("DT_Title");
             lblPrompt.Text = Glob.GetString("DT_Code");
             txtInput.PasswordChar = '\0';
-            txtInput.MaxLength = 20;
+            txtInput.MaxLength = SDtmfCodeDiagram.MaxLength;
             txtInput.CharacterCasing = CharacterCasing.Upper;
         }
 
