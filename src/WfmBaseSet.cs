@@ -149,8 +149,8 @@ label9.Visible = cmbVox.Visible = true;
             Glob.Comb.SetSelectedItem(cmbTOTDelay, ComboxUtil.ComboFieldType.Value, basicSet.GetGain(EmMicGain.emVoice2).ToString());
             Glob.Comb.SetSelectedItem(cmbTOTWarning, ComboxUtil.ComboFieldType.Value, basicSet.GetGain(EmMicGain.emLowerLimit).ToString());
             chkMicGain2.Checked = basicSet.GetGain(EmMicGain.emIntensity) == 1;
-            nupdBattSaveStartTime.Value = (decimal)sRadio.BasicSet.BattSaveStartupTime >= nupdBattSaveStartTime.Minimum &&
-                (decimal)sRadio.BasicSet.BattSaveStartupTime <= nupdBattSaveStartTime.Maximum ? (decimal)sRadio.BasicSet.BattSaveStartupTime : nupdBattSaveStartTime.Minimum;
+            nupdBattSaveStartTime.Value = sRadio.BasicSet.BattSaveStartupTime >= nupdBattSaveStartTime.Minimum &&
+                sRadio.BasicSet.BattSaveStartupTime <= nupdBattSaveStartTime.Maximum ? sRadio.BasicSet.BattSaveStartupTime : nupdBattSaveStartTime.Minimum;
             Glob.Comb.SetSelectedItem(cmbVox, ComboxUtil.ComboFieldType.Value, sRadio.BasicSetSpl.Vox.ToString());
             Glob.Comb.SetSelectedItem(cmbLang, ComboxUtil.ComboFieldType.Value, basicSet.GetLangLockGPS(EmLangLockGPS.EmLanguagesetting).ToString());
             Glob.Comb.SetSelectedItem(cmbSQ, ComboxUtil.ComboFieldType.Value, sRadio.BasicSetSpl.SQ.ToString());

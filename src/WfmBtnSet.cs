@@ -194,10 +194,9 @@ namespace ZENTANIX
         private void InitCtrlBtnLongTime()
         {
             List<DictionaryEntry> list2 = new List<DictionaryEntry>();
-            SRadio nr = MainFrm.CurrRadio;
             for (int i = 0; i <= 0x1f; i++)
             {
-                list2.Add(new DictionaryEntry((i).ToString(), ((i * 0.5f)).ToString("f1")));
+                list2.Add(new DictionaryEntry(i.ToString(), (i * 0.5f).ToString("f1")));
             }
             this.cmbLongBtnTime.DataSource = list2;
             this.cmbLongBtnTime.ValueMember = "key";

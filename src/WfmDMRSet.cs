@@ -71,7 +71,7 @@ namespace ZENTANIX
 
         private void WfmDMRSet_Shown(object sender, EventArgs e)
         {
-            WfmDMRSet_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs((object)MainFrm.CurrRadio));
+            WfmDMRSet_ViewElementChanged(this, new JCommon.ViewElementChangedEventArgs(MainFrm.CurrRadio));
             m_isAssign = false;
         }
 

@@ -257,8 +257,8 @@ namespace ZENTANIX
                 RefreshGroupLists();
                 ConstructChannelEncrypt();
                 #endregion
-                int zoIndex = (int)m_Zn.ZoneNo;
-                int chIndex = (int)m_CH.ChannelNo;
+                int zoIndex = m_Zn.ZoneNo;
+                int chIndex = m_CH.ChannelNo;
                 SChannelSupplyObj suppObj = MainFrm.CurrRadio.GetChannelSupply(zoIndex, chIndex);
                 Glob.Comb.SetSelectedItem(cmbScanList, ComboxUtil.ComboFieldType.Value, suppObj.ScanListCh.ToString());
                 chkAutoScan.Checked = suppObj.GetAuScanFlag(AuScanFlagType.AutoScan);
@@ -277,7 +277,7 @@ namespace ZENTANIX
                 Glob.Comb.SetSelectedItem(cmbShortMsgType, ComboxUtil.ComboFieldType.Value, m_CH.GetAnalogOtherProp(EmDigOtherProp.ShortDataType).ToString());
                 Glob.Comb.SetSelectedItem(cmbPCallType, ComboxUtil.ComboFieldType.Value, m_CH.GetAnalogOtherProp(EmDigOtherProp.PCallType).ToString());
                 //通道类型
-                Glob.Comb.SetSelectedItem(cmbChType, ComboxUtil.ComboFieldType.Value, (1).ToString());
+                Glob.Comb.SetSelectedItem(cmbChType, ComboxUtil.ComboFieldType.Value, "1");
                 //通道加密
                 if (m_Zn.ZoneNo != 0)
                 {
@@ -350,13 +350,13 @@ namespace ZENTANIX
                 m_CH.DefContact = v;
                 //扫描列表
                 byte.TryParse(Glob.Comb.GetSelectedValue(cmbScanList), out v);
-                SChannelSupplyObj suppObj = r.GetChannelSupply((int)m_Zn.ZoneNo, (int)m_CH.ChannelNo);
+                SChannelSupplyObj suppObj = r.GetChannelSupply(m_Zn.ZoneNo, m_CH.ChannelNo);
                 suppObj.ScanListCh = v;
                 suppObj.SetAuScanFlag(AuScanFlagType.AutoScan, chkAutoScan.Checked);
                 suppObj.SetAuScanFlag(AuScanFlagType.ReceiveOnly, chkReceiveOnly.Checked);
                 suppObj.SetAuScanFlag(AuScanFlagType.TalkAround, chkTalkAround.Checked);
                 suppObj.SetAuScanFlag(AuScanFlagType.VOX, chkVOX.Checked);
-                r.StoreChannelSupply((int)m_Zn.ZoneNo, (int)m_CH.ChannelNo, suppObj);
+                r.StoreChannelSupply(m_Zn.ZoneNo, m_CH.ChannelNo, suppObj);
 
                 byte.TryParse(Glob.Comb.GetSelectedValue(cmbZJSlot), out v);
                 m_CH.SetScanCCode(EmScanCCode.TimeSlot, v);

@@ -121,9 +121,7 @@ namespace ZENTANIX
                     bool isUsed = false;
                     for (int j = 0; j < rightList.Count; j++)
                     {
-                        string s;
-                        DictionaryEntry de = rightList[j];
-                        s = de.Key.ToString();
+                        string s = rightList[j].Key.ToString();
                         if (str.Split('-')[0] == s.Split('-')[0])
                         {
                             isUsed = true;

@@ -149,7 +149,7 @@ namespace ZENTANIX
                     byte channelnumber = m_Scan.ScanMembers[i].ChannelNumber;
                     if (zonenumber == 0 && channelnumber == 0)
                         break;
-                    SZone zone = radio.ZoneList.GetZone((int)zonenumber);
+                    SZone zone = radio.ZoneList.GetZone(zonenumber);
                     if (zone.ZoneNo == 0)
                         continue;
                     string channelName = Glob.GetChannelName(radio.ZoneList, zonenumber, channelnumber);   //这里考虑了ZoneNo为0的情况

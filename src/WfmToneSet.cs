@@ -53,11 +53,11 @@ namespace ZENTANIX
                 Glob.Comb.SetSelectedItem(cmbPCallTone, ComboxUtil.ComboFieldType.Value, stn.CallTone.ToString());
                 chkPttKeyTone.Checked = stn.GetPttKeyToneSwitch();
                 chk3minHit.Checked = stn.Get3MinBeepSwitch();
-                cmbQJMode.SelectedIndex = (int)stn.GetQJModeValue();
+                cmbQJMode.SelectedIndex = stn.GetQJModeValue();
                 this.chkBtnKeyTone.Checked = stn.GetKeyToneSwitch();
                 this.chkBattQuant.Checked = stn.GetBatteryQuantityToneSwitch();
-                this.nupdBatQuantVolume.Value = (decimal)stn.GetBattQuantyVolume();
-                this.nupdKeyVolume.Value = (decimal)stn.GetKeyToneVolume();
+                this.nupdBatQuantVolume.Value = stn.GetBattQuantyVolume();
+                this.nupdKeyVolume.Value = stn.GetKeyToneVolume();
                 chkKeyAndPowerChanged(this.chkBtnKeyTone, EventArgs.Empty);
                 
                 
