@@ -447,6 +447,10 @@ namespace ZENTANIX
         {
             ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.WfmBtnSet_ViewElementChanged);
             Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_LangMnt_ViewElementChanged);
+            Glob.m_MsgMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_MsgMnt_ViewElementChanged);
+            Glob.m_DigCallMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_DigCallMnt_ViewElementChanged);
+            Glob.m_AnaCallMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_DigCallMnt_ViewElementChanged);
+            Glob.m_DTMFCodeMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(this.m_DTMFCodeMnt_ViewElementChanged);
             MainFrm.ReleaseObj(this.Name);
             if (disposing && (this.components != null))
             {

@@ -7,6 +7,11 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             Glob.m_LangMnt.ViewElementChanged -= m_LangMnt_ViewElementChanged;
+            JCommon.ViewMng.GetInstance().ViewElementChanged -= WfmDigit_ViewElementChanged;
+            Glob.m_DigCallMnt.ViewElementChanged -= m_DigCallMnt_ViewElementChanged;
+            Glob.m_AlamSysMnt.ViewElementChanged -= m_AlamSysMnt_ViewElementChanged;
+            Glob.m_GrpListMnt.ViewElementChanged -= m_GrpListMnt_ViewElementChanged;
+            Glob.m_ScanMnt.ViewElementChanged -= m_ScanMnt_ViewElementChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -195,6 +195,8 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             Glob.m_LangMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
+            ViewMng.GetInstance().ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(WfmDtmfPttTemp_ViewElementChanged);
+            Glob.m_DTMFCodeMnt.ViewElementChanged -= new EventHandler<ViewElementChangedEventArgs>(m_DTMFCodeMnt_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -14,6 +14,8 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             Glob.m_LangMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
+            JCommon.ViewMng.GetInstance().ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(WfmGroupList_ViewElementChanged);
+            Glob.m_DigCallMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_DigCallMnt_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -14,6 +14,9 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             Glob.m_LangMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
+            JCommon.ViewMng.GetInstance().ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(WfmScanList_ViewElementChanged);
+            Glob.m_AnalChaMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_AnalChaMnt_ViewElementChanged);
+            Glob.m_DiglChaMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_AnalChaMnt_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

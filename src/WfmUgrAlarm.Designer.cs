@@ -7,6 +7,7 @@ namespace ZENTANIX
         protected override void Dispose(bool disposing)
         {
             Glob.m_LangMnt.ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(m_LangMnt_ViewElementChanged);
+            JCommon.ViewMng.GetInstance().ViewElementChanged -= new System.EventHandler<JCommon.ViewElementChangedEventArgs>(WfmUgrAlarm_ViewElementChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();

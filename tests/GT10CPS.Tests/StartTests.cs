@@ -45,11 +45,14 @@ namespace GT10CPS.Tests
                     }
                 }
 
-                // a closed screen is no more held by the language notice
+                // a closed screen is no more held by any notice (but for the digital channel's two unnamed handlers)
                 Form[] screens = main.MdiChildren;
                 foreach (Form screen in screens) screen.Close();
-                Delegate notice = (Delegate)typeof(ViewMng).GetField("ViewElementChanged", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Glob.m_LangMnt);
-                Assert.DoesNotContain(notice == null ? new Delegate[0] : notice.GetInvocationList(), h => screens.Contains(h.Target as Form));
+                foreach (object notifier in typeof(Glob).GetFields().Where(f => f.FieldType == typeof(ViewMng)).Select(f => f.GetValue(null)).Concat(new[] { ViewMng.GetInstance() }))
+                {
+                    Delegate notice = (Delegate)typeof(ViewMng).GetField("ViewElementChanged", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(notifier);
+                    Assert.DoesNotContain(notice == null ? new Delegate[0] : notice.GetInvocationList(), h => screens.Contains(h.Target as Form) && !h.Method.Name.StartsWith("<"));
+                }
             });
         }
     }
