@@ -171,7 +171,7 @@ namespace ZENTANIX
                 if (this.m_Mn != null)
                 {
                     TreeNode node = m_Mn as TreeNode;
-                    this.Text = node.Text = Encoding.GetEncoding("GB2312").GetString(m_Group.GroupName);
+                    this.Text = node.Text = Encoding.GetEncoding("GB2312").GetString(m_Group.GroupName).Replace("\0", "");
                     string sindex = node.Name.Substring(node.Name.LastIndexOf("_") + 1, node.Name.Length - node.Name.LastIndexOf("_") - 1);
                     node.Tag = m_Group;
                     int index = 0;

@@ -303,7 +303,8 @@ namespace GT10CPS.Tests
                 Assert.Equal(1, stored.Members.Count(m => m.ContactIndex != 0));
                 Assert.Equal(33, stored.Members.Length);
                 Assert.Equal(MainFrm.CurrRadio.GetContact(stored.Members[0].ContactIndex).GetContactID(), stored.Members[0].GetCallID());
-                Assert.Equal("Team", Ui.Node(main, "GroupLists", "Group_2").Text.TrimEnd('\0'));
+                Assert.Equal("Team", Ui.Node(main, "GroupLists", "Group_2").Text);
+                Assert.Equal("Team", group.Text);
 
                 right.SelectedIndex = -1;
                 string[] messages = Ui.Dialogs(Ui.Ctl<Button>(group, "btnRemove").PerformClick, Ui.CloseAll);
