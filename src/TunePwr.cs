@@ -180,9 +180,13 @@ namespace ZENTANIX
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            WfmPwdInput pwd = new WfmPwdInput();
-            if(pwd.ShowDialog() != DialogResult.OK)return ;
-            if (pwd.PwdResut != SAVE_PWD)
+            string pwdResut;
+            using (WfmPwdInput pwd = new WfmPwdInput())
+            {
+                if(pwd.ShowDialog() != DialogResult.OK)return ;
+                pwdResut = pwd.PwdResut;
+            }
+            if (pwdResut != SAVE_PWD)
             {
                 Glob.Print(Glob.GetString("WM_PwdError"));
                 return;

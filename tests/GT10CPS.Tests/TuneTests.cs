@@ -36,10 +36,12 @@ namespace GT10CPS.Tests
                 STune before = CPSService.Service.ARCP_TuneRead(new ExecResult());
                 decimal shown = 0;
                 int passwords = 0;
+                var dialogs = new System.Collections.Generic.List<Form>();
                 Ui.Run(main =>
                 {
                     string[] said = Ui.Dialogs(() => OpenTune(main), d =>
                     {
+                        if (d is TunePwr || d is WfmPwdInput) dialogs.Add(d);
                         if (d is TunePwr)
                         {
                             shown = Ui.Ctl<NumericUpDown>(d, "nupdPwr3Hig").Value;
@@ -60,6 +62,9 @@ namespace GT10CPS.Tests
                     });
                     Assert.Contains(Glob.GetString("WM_SaveTuneSucc"), said);
                     Assert.Contains(Glob.GetString("WM_PwdError"), said);
+                    // the tuning window and the password dialogs are released once closed
+                    Assert.Equal(3, dialogs.Count);
+                    Assert.All(dialogs, d => Assert.True(d.IsDisposed));
                 });
                 Assert.Equal(before.HiPowers[2], shown);
                 byte[] live = (byte[])typeof(StandIn).GetField("live", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

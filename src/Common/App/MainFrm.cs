@@ -59,7 +59,7 @@ namespace ZENTANIX
                 item.Click += (s, e) => SetLanguage((string)((ToolStripItem)s).Tag);
                 mnuLang.DropDownItems.Add(item);
             }
-            mnuTunePwr.Click += (s, e) => new TunePwr().ShowDialog(this);
+            mnuTunePwr.Click += (s, e) => { using (TunePwr tune = new TunePwr()) tune.ShowDialog(this); };
             mnuTools.DropDownItems.Add(mnuTunePwr);
             menu.Items.AddRange(new ToolStripItem[] { mnuLang, mnuTools });
             Controls.AddRange(new Control[] { tree, Glob.HelpPane, menu });
