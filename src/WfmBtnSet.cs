@@ -80,7 +80,7 @@ namespace ZENTANIX
 
         private void InitializeGrid(string obj = null)
         {
-            this.plOneTouchCall.Controls.Clear();
+            while (this.plOneTouchCall.Controls.Count > 0) this.plOneTouchCall.Controls[0].Dispose();
             this.m_Grid = new GridParam(this.plOneTouchCall, new DataShownGridColumn[] { new DataShownGridColumn("ID", Glob.GetString("GR_ID")), new DataShownGridColumn { Name = "Msg", Text = Glob.GetString("GR_Mode"), Editable = true }, new DataShownGridColumn { Name = "Msg", Text = Glob.GetString("GR_Call"), Editable = true }, new DataShownGridColumn { Name = "Msg", Text = Glob.GetString("GR_CallType"), Editable = true }, new DataShownGridColumn { Name = "Msg", Text = Glob.GetString("GR_CallMsg"), Editable = true } });
             this.SetCalls();
             this.SetMsgs();

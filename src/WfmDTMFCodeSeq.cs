@@ -34,7 +34,7 @@ namespace ZENTANIX
         }
         void InitializeGrid()
         {
-            this.panel1.Controls.Clear();
+            while (this.panel1.Controls.Count > 0) this.panel1.Controls[0].Dispose();
             m_Grid = new GridParam(this.panel1,
                                    new DataShownGridColumn("ID", String.Format(" {0} ", Glob.GetResString("UM_ID"))),
                                    new DataShownGridColumn { Name = "DTMF Code", Text = "                  DTMF Code                     ", Editable = true }

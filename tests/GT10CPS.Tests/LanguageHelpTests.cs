@@ -20,6 +20,7 @@ namespace GT10CPS.Tests
                 WfmDigit digit = Ui.Open<WfmDigit>(main, "Zones", "Zone_1", "Channel_1");
                 ComboBox power = Ui.Ctl<ComboBox>(digit, "cmbPwr");
                 string powerValue = Glob.Comb.GetSelectedValue(power);
+                Control[] grids = { Ui.Ctl<Panel>(Ui.Open<WfmDTMFCodeSeq>(main, "DTMFCodes"), "panel1").Controls[0], Ui.Ctl<Panel>(Ui.Open<WfmBtnSet>(main, "BtnSet"), "plOneTouchCall").Controls[0] };
                 foreach (string culture in new[] { "zh-CN", "en-US" })
                 {
                     Ui.SetLanguage(main, culture);
@@ -31,6 +32,8 @@ namespace GT10CPS.Tests
                     Assert.Equal(Glob.GetString("TN_Zones"), Ui.Node(main, "Zones").Text);
                 }
                 Assert.NotEqual(new ComponentResourceManager(typeof(WfmBaseSet)).GetString("label1.Text", new CultureInfo("zh-CN")), Ui.Ctl<Label>(set, "label1").Text);
+                // the grids that a switch builds anew are released
+                Assert.All(grids, g => Assert.True(g.IsDisposed));
 
                 // an edit made after the switch reaches the tree's node, and clicking the node again keeps it
                 Ui.Ctl<TextBox>(digit, "txtChanName").Text = "After";
